@@ -12,6 +12,7 @@ namespace GenericsProject
             // A reference-type argument, unlike the int above, which needs no boxing in a typed
             // list.
             GenericList<Point> g3 = new GenericList<Point>();
+            ArrayListType();
             System.Console.ReadLine();
         }
         //notice this is the arraylist

@@ -1,0 +1,9 @@
+using System;
+
+class Greeter
+{
+    public void PrintHello()
+    {
+        Console.WriteLine("Hello C# 2005");
+    }
+}
