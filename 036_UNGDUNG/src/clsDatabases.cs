@@ -271,7 +271,7 @@ public bool ExecuteObject(string type,string action,string name)
 	switch (type)
 	{
 		case "Databases":
-			strSQL = action +" ["+ name+"]";
+			strSQL = action + " " + name;
 			break;
 		case "Logins":
 			strSQL = action +"  "+ name;
@@ -313,7 +313,7 @@ public bool DropObject(string type, string action, string name)
 		case "Tables":
 		case "Views":
 		case "Stored Procedure":
-			strSQL = action + " [" + name + "]";
+			strSQL = action + " " + name;
 			break;
 		case "Logins":
 			strSQL = action + "  " + name;

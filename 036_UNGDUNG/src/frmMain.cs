@@ -317,7 +317,7 @@ namespace UNGDUNG
                     columnwidth = new int[5] { 200, 150, 100, 100, 150 };
                     break;
                 case "Server Roles":
-                    header = new string[2] { "Full Name", "Name" };
+                    header = new string[2] { "Name", "Full Name" };
                     columnwidth = new int[2] { 200, 200 };
                     break;
                 case "Tables":
@@ -393,7 +393,7 @@ namespace UNGDUNG
 
                 if (parentNode.Equals("Databases") || selectedNode.Equals("Databases"))
                 {
-                    if (cls.ExecuteObject(selectedNode, "create database ", QuoteName(strinput)))
+                    if (cls.ExecuteObject("Databases", "create database ", QuoteName(strinput)))
                     {
                         ShowObjects(selectedNode, parentNode);
                         // The tree holds one node per database, so a create also rebuilds that
@@ -403,7 +403,7 @@ namespace UNGDUNG
                 }
                 if (parentNode.Equals("Logins") || selectedNode.Equals("Logins"))
                 {
-                    if (cls.ExecuteObject(selectedNode, "sp_addlogin ", QuoteString(strinput)))
+                    if (cls.ExecuteObject("Logins", "sp_addlogin ", QuoteString(strinput)))
                     {
                         ShowObjects(selectedNode, parentNode);
                     }
@@ -472,7 +472,7 @@ namespace UNGDUNG
                     switch (parentNode)
                     {
                         case "Databases":
-                            if (cls.ExecuteObject(parentNode, "drop ", QuoteName(selectedNode)))
+                            if (cls.ExecuteObject(parentNode, "drop database ", QuoteName(selectedNode)))
                             {
                                 ShowObjects(parentNode, parentNode);
                                 Databases(tvDatabases.Nodes[0].Nodes[0].Nodes[0].Nodes[0].Nodes["Databases"].Nodes);
@@ -500,7 +500,7 @@ namespace UNGDUNG
                 strinput = clsStatic.strInput;
                 if (parentNode.Equals("Databases") || selectedNode.Equals("Databases"))
                 {
-                    if (cls.ExecuteObject(selectedNode, "create database ", QuoteName(strinput)))
+                    if (cls.ExecuteObject("Databases", "create database ", QuoteName(strinput)))
                     {
                         ShowObjects(selectedNode, parentNode);
                         Databases(tvDatabases.Nodes[0].Nodes[0].Nodes[0].Nodes[0].Nodes["Databases"].Nodes);
@@ -508,7 +508,7 @@ namespace UNGDUNG
                 }
                 if (parentNode.Equals("Logins") || selectedNode.Equals("Logins"))
                 {
-                    if (cls.ExecuteObject(selectedNode, "sp_addlogin ", QuoteString(strinput)))
+                    if (cls.ExecuteObject("Logins", "sp_addlogin ", QuoteString(strinput)))
                     {
                         ShowObjects(selectedNode, parentNode);
                     }
@@ -518,6 +518,7 @@ namespace UNGDUNG
 
         private void ActionNew_Click(object sender, EventArgs e)
         {
+            toolStripMenuItem1_Click(sender, e);
         }
 
         private void lvObjects_DoubleClick(object sender, EventArgs e)
@@ -628,10 +629,21 @@ namespace UNGDUNG
 
         private void queryAnanlyzerToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            frm = new frmInput();
+            frm.Text = "Query Ananlyzer";
+            frm.ShowDialog(this);
+            if (!clsStatic.strInput.Equals(""))
+            {
+                if (cls.ExecuteSQL(clsStatic.strInput))
+                    MessageBox.Show("The command(s) completed successfully.", "Query Ananlyzer", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(cls.Error, "Query Ananlyzer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void ActionDelete_Click(object sender, EventArgs e)
         {
+            toolStripMenuItem2_Click(sender, e);
         }
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace UNGDUNG
+{
+    public partial class frmAboutUs : Form
+    {
+        public frmAboutUs()
+        {
+            InitializeComponent();
+        }
+    }
+}
