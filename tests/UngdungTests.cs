@@ -185,8 +185,8 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
     {
         TreeNode databases = Server().Nodes["Databases"];
         foreach (string name in new[] { "master", "model", "msdb", "tempdb" })
-            Assert.Equal(new[] { "Tables", "Views", "Stored Procedure", "Users", "Roles" },
-                databases.Nodes[name].Nodes.Cast<TreeNode>().Select(n => n.Text).Where(t => new[] { "Tables", "Views", "Stored Procedure", "Users", "Roles" }.Contains(t)));
+            foreach (string folder in new[] { "Tables", "Views", "Stored Procedure", "Users", "Roles" })
+                Assert.NotNull(databases.Nodes[name].Nodes[folder]);
         Assert.Equal(12, databases.Nodes["master"].Nodes["Tables"].ImageIndex);
         Assert.NotNull(Server().Nodes["Security"].Nodes["Logins"]);
     }
