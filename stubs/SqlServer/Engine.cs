@@ -238,8 +238,7 @@ namespace SqlServer
             else
             {
                 Expect("*");
-                if (!Next().Is("from"))
-                    throw Syntax(tokens[at - 1]);
+                ExpectWord("from");
                 DbObject table = Object(session, Name(), "U");
                 End();
                 set = new ResultSet(table.Columns.ToArray());
@@ -253,18 +252,13 @@ namespace SqlServer
             Token what = Next();
             if (what.Is("database"))
             {
-                string name = Name()[0];
-                End();
-                if (name == "")
-                    throw new SqlError(1038, "An object or column name is missing or empty.");
+                string name = DatabaseName();
                 if (databases.ContainsKey(name))
                     throw new SqlError(1801, "Database '" + name + "' already exists. Choose a different database name.");
                 databases[name] = new Database { Name = name };
                 return;
             }
-            string type = what.Is("table") ? "U" : what.Is("view") ? "V" : what.Is("proc") || what.Is("procedure") ? "P" : null;
-            if (type == null)
-                throw Syntax(what);
+            string type = ObjectType(what);
             Database db;
             string objectName = Resolve(session, Name(), out db);
             if (db.Objects.ContainsKey(objectName))
@@ -298,17 +292,12 @@ namespace SqlServer
             Token what = Next();
             if (what.Is("database"))
             {
-                string name = Name()[0];
-                End();
-                if (name == "")
-                    throw new SqlError(1038, "An object or column name is missing or empty.");
+                string name = DatabaseName();
                 if (!databases.Remove(name))
                     throw new SqlError(3701, "Cannot drop the database '" + name + "', because it does not exist or you do not have permission.");
                 return;
             }
-            string type = what.Is("table") ? "U" : what.Is("view") ? "V" : what.Is("proc") || what.Is("procedure") ? "P" : null;
-            if (type == null)
-                throw Syntax(what);
+            string type = ObjectType(what);
             List<string> parts = Name();
             End();
             Database db;
@@ -321,8 +310,7 @@ namespace SqlServer
 
         int Insert(Session session)
         {
-            if (!Next().Is("into"))
-                throw Syntax(tokens[at - 1]);
+            ExpectWord("into");
             DbObject table = Object(session, Name(), "U");
             List<string> columns = table.Columns;
             if (Peek("("))
@@ -336,8 +324,7 @@ namespace SqlServer
                     if (!table.Columns.Contains(c, StringComparer.OrdinalIgnoreCase))
                         throw new SqlError(207, "Invalid column name '" + c + "'.");
             }
-            if (!Next().Is("values"))
-                throw Syntax(tokens[at - 1]);
+            ExpectWord("values");
             int count = 0;
             List<string[]> rows = new List<string[]>();
             do
@@ -368,11 +355,9 @@ namespace SqlServer
         /// <summary>BACKUP DATABASE db TO device: writes the database as a script to the device's file.</summary>
         void Backup()
         {
-            if (!Next().Is("database"))
-                throw Syntax(tokens[at - 1]);
+            ExpectWord("database");
             Database db = Db(NameOrValue());
-            if (!Next().Is("to"))
-                throw Syntax(tokens[at - 1]);
+            ExpectWord("to");
             string device = NameOrValue(), path;
             End();
             if (!devices.TryGetValue(device, out path))
@@ -472,6 +457,32 @@ namespace SqlServer
             if (t.Kind == 'o')
                 throw Syntax(t);
             return t.Text;
+        }
+
+        /// <summary>A table (U), view (V) or procedure (P) as create and drop name it.</summary>
+        static string ObjectType(Token what)
+        {
+            if (what.Is("table")) return "U";
+            if (what.Is("view")) return "V";
+            if (what.Is("proc") || what.Is("procedure")) return "P";
+            throw Syntax(what);
+        }
+
+        /// <summary>The database named by create database and drop database, which ends the statement.</summary>
+        string DatabaseName()
+        {
+            string name = Name()[0];
+            End();
+            if (name == "")
+                throw new SqlError(1038, "An object or column name is missing or empty.");
+            return name;
+        }
+
+        void ExpectWord(string word)
+        {
+            Token t = Next();
+            if (!t.Is(word))
+                throw Syntax(t);
         }
 
         Token Next()
