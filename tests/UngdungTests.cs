@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -57,6 +58,25 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
     public void Dispose()
     {
         main.Dispose();
+    }
+
+    /// <summary>Runs a statement in a database, on a connection changed to it, as views and procedures are created.</summary>
+    static bool InDatabase(string database, string sql)
+    {
+        using (SqlConnection connection = new SqlConnection("server=(local);database=master;uid=sa;pwd=sa;"))
+        {
+            connection.Open();
+            connection.ChangeDatabase(database);
+            try
+            {
+                new SqlCommand(sql, connection).ExecuteNonQuery();
+                return true;
+            }
+            catch (SqlException)
+            {
+                return false;
+            }
+        }
     }
 
     T Field<T>(string name)
@@ -206,8 +226,8 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
         {
             cls.ExecuteSQL("create database [shop]");
             cls.ExecuteSQL("create table shop.dbo.items (id int, name varchar(20))");
-            cls.ExecuteSQL("create view shop.dbo.cheap as select name from items");
-            cls.ExecuteSQL("create proc shop.dbo.restock as select 1");
+            InDatabase("shop", "create view cheap as select name from items");
+            InDatabase("shop", "create proc restock as select 1");
             Raise("frmMain_Load");
         }
         SelectFolder(folder, database);
@@ -245,13 +265,16 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
         Assert.NotNull(Server().Nodes["Databases"].Nodes["branch"]);
     }
 
-    [Fact]
-    public void CancelledNewCreatesNothing()
+    [Theory]
+    [InlineData("toolStripMenuItem1_Click")]
+    [InlineData("toolStripMenuItem3_Click")]
+    public void CancelledNewRunsNoCreate(string handler)
     {
         SelectFolder("Databases");
         clsStatic.strInput = "leftover";
-        Raise("toolStripMenuItem1_Click", Close(DialogResult.Cancel));
+        Raise(handler, Close(DialogResult.Cancel));
         Assert.DoesNotContain("leftover", Listed());
+        Assert.Equal("", Field<clsDatabases>("cls").Error);
     }
 
     [Fact]
@@ -266,13 +289,13 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
     }
 
     [Theory]
-    [InlineData("Tables", "create table depot.dbo.[old]]stock] (id int)")]
-    [InlineData("Views", "create view depot.dbo.[old]]stock] as select 1")]
-    [InlineData("Stored Procedure", "create procedure depot.dbo.[old]]stock] as select 1")]
+    [InlineData("Tables", "create table [old]]stock] (id int)")]
+    [InlineData("Views", "create view [old]]stock] as select 1")]
+    [InlineData("Stored Procedure", "create procedure [old]]stock] as select 1")]
     public void DeleteOfATableViewOrProcedure(string folder, string create)
     {
         cls.ExecuteSQL("create database depot");
-        Assert.True(cls.ExecuteSQL(create), cls.Error);
+        Assert.True(InDatabase("depot", create));
         Raise("frmMain_Load");
         SelectFolder(folder, "depot");
         Focus("old]stock");
@@ -285,21 +308,28 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
     [InlineData("Databases", null, "master", "C:\\Data\\master.mdf")]
     [InlineData("Logins", null, "sa", "English")]
     [InlineData("Tables", "report", "sales", "north|12")]
-    [InlineData("Views", "report", "big", "create view report.dbo.big as\r\nselect * from sales")]
-    [InlineData("Stored Procedure", "report", "total", "create proc report.dbo.total as\r\nselect count(*) from sales")]
+    [InlineData("Views", "report", "big", "create view big as\r\nselect * from sales")]
+    [InlineData("Stored Procedure", "report", "total", "create proc total as\r\nselect count(*) from sales")]
     public void PropertyDialogShowsTheObjectsData(string folder, string database, string item, string expected)
     {
         cls.ExecuteSQL("create database report");
         cls.ExecuteSQL("create table report.dbo.sales (region varchar(10), amount int)");
         cls.ExecuteSQL("insert into report.dbo.sales values ('north', 12)");
-        cls.ExecuteSQL("create view report.dbo.big as\r\nselect * from sales");
-        cls.ExecuteSQL("create proc report.dbo.total as\r\nselect count(*) from sales");
+        InDatabase("report", "create view big as\r\nselect * from sales");
+        InDatabase("report", "create proc total as\r\nselect count(*) from sales");
         Raise("frmMain_Load");
         SelectFolder(folder, database);
         Focus(item);
         List<string> shown = new List<string>();
         Raise("lvObjects_DoubleClick", Close(DialogResult.OK, shown));
         Assert.Contains(expected, shown.Single());
+    }
+
+    [Fact]
+    public void DoubleClickWithNothingFocusedOpensNothing()
+    {
+        SelectFolder("Databases");
+        Raise("lvObjects_DoubleClick", new Action<Form>[0]);
     }
 
     [Fact]
@@ -364,5 +394,13 @@ public class UngdungTests : IClassFixture<StandIn>, IDisposable
         Assert.Null(cls.ShowDatabase("nowhere"));
         Assert.Equal("", cls.GetText("master", "nowhere"));
         Assert.Contains("does not exist", cls.Error);
+    }
+
+    [Fact]
+    public void UnknownObjectTypesRunNoStatement()
+    {
+        cls.GetTable("Databases");
+        Assert.False(cls.ExecuteObject("Users", "create user ", "[clerk]"));
+        Assert.False(cls.DropObject("Users", "drop user ", "[clerk]"));
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Configuration;
 namespace UNGDUNG
 {
 internal class clsDatabases
@@ -26,7 +27,7 @@ public clsDatabases(string Con)
 		strCon = "server=(local);";
 		strCon+="database=master";
 		strCon+=";uid=sa";
-		strCon+=";pwd=sa;";
+		strCon+=";pwd="+ConfigurationManager.AppSettings["saPassword"]+";";
 	}
 }
 
@@ -53,6 +54,7 @@ public DataTable GetTable(string Option)
 			strSQL="select 'Name' = v2.name, 'Full Name' = v1.name from master.dbo.spt_values v1, master.dbo.spt_values v2 where v1.low = 0 and v1.type = 'SRV' and v2.low = -1 and v2.type = 'SRV' and v1.number = v2.number";
 			break;
 		default:
+			strSQL="";
 			break;
 	}
 	SqlConnection myconnection = new SqlConnection();
@@ -78,6 +80,7 @@ public DataTable GetTable(string Option)
 }
 public DataTable GetTable(string Option,string Database,string type)
 {
+	Database="["+Database.Replace("]","]]")+"]";
 	switch (Option)
 	{
 		case "Databases":
@@ -109,6 +112,7 @@ public DataTable GetTable(string Option,string Database,string type)
 					+" where issqlrole = 1 or isapprole = 1";
 			break;
 		default:
+			strSQL="";
 			break;
 	}
 	SqlConnection myconnection = new SqlConnection();
@@ -277,6 +281,7 @@ public bool ExecuteObject(string type,string action,string name)
 			strSQL = action +"  "+ name;
 			break;
 		default:
+			strSQL="";
 			break;
 	}
 	if (!strSQL.Equals("") && !name.Equals(""))
@@ -319,6 +324,7 @@ public bool DropObject(string type, string action, string name)
 			strSQL = action + "  " + name;
 			break;
 		default:
+			strSQL="";
 			break;
 	}
 	if (!strSQL.Equals("") && !name.Equals(""))

@@ -386,7 +386,8 @@ namespace UNGDUNG
                 // Dropping the last character turns the folder name into a singular noun. For
                 // example, "Databases" becomes "Database" and "Logins" becomes "Login".
                 frm.Text = "New Name of " + selectedNode.Substring(0, selectedNode.Length - 1);
-                frm.ShowDialog(this);
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
                 // The entered name is read from clsStatic.strInput once the modal dialog has
                 // returned.
                 strinput = clsStatic.strInput;
@@ -430,22 +431,22 @@ namespace UNGDUNG
                             }
                             break;
                         case "Tables":
-                            // Tables, views and procedures are dropped by a three-part name,
-                            // [database].dbo.[object], with the database taken from the parent
-                            // node's text.
+                            // Tables are dropped by a three-part name, [database].dbo.[object], with
+                            // the database taken from the parent node's text. Views and procedures
+                            // take no database prefix, so the batch first uses that database.
                             if (cls.DropObject(selectedNode, "drop table ", QuoteName(parentNode) + ".dbo.[" + strinput.Replace("]", "]]") + "]"))
                             {
                                 ShowObjects("Tables", parentNode);
                             }
                             break;
                         case "Views":
-                            if (cls.DropObject(selectedNode, "drop view ", QuoteName(parentNode) + ".dbo.[" + strinput.Replace("]", "]]") + "]"))
+                            if (cls.DropObject(selectedNode, "use " + QuoteName(parentNode) + " drop view ", "dbo.[" + strinput.Replace("]", "]]") + "]"))
                             {
                                 ShowObjects("Views", parentNode);
                             }
                             break;
                         case "Stored Procedure":
-                            if (cls.DropObject(selectedNode, "drop proc ", QuoteName(parentNode) + ".dbo.[" + strinput.Replace("]", "]]") + "]"))
+                            if (cls.DropObject(selectedNode, "use " + QuoteName(parentNode) + " drop proc ", "dbo.[" + strinput.Replace("]", "]]") + "]"))
                             {
                                 ShowObjects("Stored Procedure", parentNode);
                             }
@@ -496,7 +497,8 @@ namespace UNGDUNG
                 string strinput = "";
                 frm = new frmInput();
                 frm.Text = "New Name of " + selectedNode.Substring(0, selectedNode.Length - 1);
-                frm.ShowDialog(this);
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
                 strinput = clsStatic.strInput;
                 if (parentNode.Equals("Databases") || selectedNode.Equals("Databases"))
                 {
@@ -525,9 +527,10 @@ namespace UNGDUNG
         {
             // Reset so that node types not listed below open no dialog.
             frm = null;
-            // FocusedItem is null when nothing has been focused in the list; the selection handler
-            // below checks for that.
+            // FocusedItem is null when nothing has been focused in the list.
             ListViewItem item = lvObjects.FocusedItem;
+            if (item == null)
+                return;
             string strinput = item.SubItems[0].Text;
             lbHeader.Text = strinput;
             // Both shared values are set before any dialog is constructed, so they are already in
@@ -558,7 +561,10 @@ namespace UNGDUNG
                     break;
             }
             if (frm != null)
+            {
                 frm.ShowDialog();
+                frm.Dispose();
+            }
         }
 
         private void ActionBackup_Click(object sender, EventArgs e)
@@ -570,6 +576,7 @@ namespace UNGDUNG
                 frm = new frmBackup(selectedNode);
                 frm.Text = "Backup database - " + selectedNode;
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -580,6 +587,7 @@ namespace UNGDUNG
                 frm = new frmBackup(selectedNode);
                 frm.Text = "Backup database - " + selectedNode;
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -587,6 +595,7 @@ namespace UNGDUNG
         {
             frm = new frmAboutUs();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void lvObjects_SelectedIndexChanged(object sender, EventArgs e)

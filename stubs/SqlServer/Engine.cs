@@ -144,9 +144,13 @@ namespace SqlServer
                 result.Sets.Add(Select(session));
             else if (first.Is("use"))
             {
+                // use db, then the rest of the batch (if any) runs in that database
                 Database db = Db(Name()[0]);
-                End();
+                if (Peek(";"))
+                    at++;
                 session.Database = db.Name;
+                if (at < tokens.Count)
+                    result = Execute(session, text.Substring(tokens[at].Pos), prms);
                 result.UseDatabase = true;
             }
             else if (first.Is("create"))
@@ -260,7 +264,7 @@ namespace SqlServer
             }
             string type = ObjectType(what);
             Database db;
-            string objectName = Resolve(session, Name(), out db);
+            string objectName = Resolve(session, CurrentDatabaseOnly("CREATE", what, type, Name()), out db);
             if (db.Objects.ContainsKey(objectName))
                 throw new SqlError(2714, "There is already an object named '" + objectName + "' in the database.");
             DbObject created = new DbObject { Type = type, Name = objectName, Text = sql.Substring(tokens[0].Pos).Trim() };
@@ -298,7 +302,7 @@ namespace SqlServer
                 return;
             }
             string type = ObjectType(what);
-            List<string> parts = Name();
+            List<string> parts = CurrentDatabaseOnly("DROP", what, type, Name());
             End();
             Database db;
             DbObject dropped;
@@ -466,6 +470,14 @@ namespace SqlServer
             if (what.Is("view")) return "V";
             if (what.Is("proc") || what.Is("procedure")) return "P";
             throw Syntax(what);
+        }
+
+        /// <summary>A view or procedure is created and dropped in the current database: its name takes no database.</summary>
+        static List<string> CurrentDatabaseOnly(string statement, Token what, string type, List<string> parts)
+        {
+            if (type != "U" && parts.Count >= 3)
+                throw new SqlError(166, "'" + statement + " " + what.Text.ToUpperInvariant() + "' does not allow specifying the database name as a prefix to the object name.");
+            return parts;
         }
 
         /// <summary>The database named by create database and drop database, which ends the statement.</summary>
