@@ -80,7 +80,6 @@ public DataTable GetTable(string Option)
 }
 public DataTable GetTable(string Option,string Database,string type)
 {
-	Database="["+Database.Replace("]","]]")+"]";
 	switch (Option)
 	{
 		case "Databases":

@@ -168,7 +168,7 @@ namespace UNGDUNG
 
         private void ViewObjects(ListView lv, string key, string parent, string type, string[] header, int[] columnwidth, int image)
         {
-            dt = cls.GetTable(key, parent, type);
+            dt = cls.GetTable(key, QuoteName(parent), type);
 
             for (int i = 0; i < header.Length; i++)
             {
